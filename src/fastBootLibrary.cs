@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 
 namespace TellaRo
 {
+    public struct SYSTEMTIME { public ushort wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds; }
+
     public enum FastBoot_DefragSet
     {
         FB_SET_OFF,
